@@ -1,0 +1,8 @@
+namespace AMAnalytics
+{
+	/// <summary>
+	/// A void method with no parameters, used when binding events.
+	/// </summary>
+	
+	public delegate void EmptyEventHandler ();
+}

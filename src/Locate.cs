@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class Locate : MonoBehaviour {
+
+	public Vector3 getInScreenCoords(Vector3 inCoords)
+	{
+		// The object named "Camera" is looked up on every call.
+		GameObject camera = GameObject.Find("Camera");
+	Camera cam = camera.GetComponent<Camera>();
+	Vector3 pose = cam.WorldToScreenPoint(inCoords);
+		return pose;
+	}
+	/// <summary>
+	/// This moves this object to the world point under the given screen point. It always returns
+	/// true.
+	/// </summary>
+	public bool setInWorldCoords(Vector3 inCoords)
+	{
+		GameObject camera = GameObject.Find("Camera");
+			Camera cam = camera.GetComponent<Camera>();
+			Vector3 pose = cam.ScreenToWorldPoint(inCoords);
+			transform.position = pose;
+		return true;
+	}
+	public Vector3 getInWorldCoords(Vector3 inCoords){
+		GameObject camera = GameObject.Find("Camera");
+			Camera cam = camera.GetComponent<Camera>();
+			Vector3 pose = cam.ScreenToWorldPoint(inCoords);
+			return pose;
+	}
+}
