@@ -10,6 +10,11 @@ public class Test : MonoBehaviour {
 		StartCoroutine(c.CoroutineOpenProjectInfo());
 		StartCoroutine(c.CoroutineOpenBuildParams());
 	}
+
+	void Start() {
+		if (MBuildParams._loaded)
+			WordsSelectLanguage.SetWords(MBuildParams.language);
+	}
 	
 	public bool hasBanner(string payType){
 		// Only the exact string "Paid" turns the banner off. The match is case-sensitive.
