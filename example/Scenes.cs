@@ -46,14 +46,14 @@ public static class Scenes
 		return clips;
 	}
 
-	// The game's buttons stand pressed while idle: BangButton, PauseButton and HexObject set it back.
-	static ButtonPressed Toggle(GameObject g, string spriteName)
+	// The bang and pause buttons stand pressed while idle: BangButton, PauseButton and HexObject set it back.
+	static ButtonPressed Toggle(GameObject g, string pressedSprite, string normalSprite)
 	{
-		Sprite(g, spriteName);
+		Sprite(g, pressedSprite);
 		ButtonPressed b = g.AddComponent<ButtonPressed>();
 		b.pressed = true;
-		b.normalSprite = spriteName;
-		b.pressedSprite = spriteName + "_pressed";
+		b.pressedSprite = pressedSprite;
+		b.normalSprite = normalSprite;
 		return b;
 	}
 
@@ -104,13 +104,13 @@ public static class Scenes
 		SelectedDestructor destructor = Make("Destructor").AddComponent<SelectedDestructor>();
 
 		GameObject bang = Make("BangButton", root, 0.5f, -1);
-		Toggle(bang, "bang");
+		Toggle(bang, "bang", "bang_armed");
 		bang.AddComponent<BangButton>().label = Label(Make("BangLabel", bang));
 		GameObject shake = Make("Shake", root, -0.5f, -1);
 		Sprite(shake, "shake");
 		shake.AddComponent<AddForceButton>().destro = destructor;
 		GameObject pause = Make("Pause", root, 0.5f, 1);
-		Toggle(pause, "pause");
+		Toggle(pause, "pause", "pause_open");
 		pause.AddComponent<PauseButton>();
 		Sprite(Make("NextLevel", root), "next").gameObject.AddComponent<NextLevelButton>();
 
@@ -145,7 +145,7 @@ public static class Scenes
 		Sprite(Make("Close", menu), "close").gameObject.AddComponent<ClosePauseMenuButton>();
 		Sprite(Make("Menu", menu), "menu").gameObject.AddComponent<BackToMenu>();
 		GameObject music = Make("Music", menu);
-		ButtonPressed musicButton = Toggle(music, "music");
+		ButtonPressed musicButton = Toggle(music, "music_off", "music_on");
 		music.AddComponent<MusicOffButton>().myButton = musicButton;
 		GameObject musicVolume = Make("MusicVolume", menu);
 		musicVolume.AddComponent<SetMusicVolume>().me = musicVolume.AddComponent<UIScrollBar>();

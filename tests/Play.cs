@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -41,4 +42,30 @@ static class Play
 	{
 		return GameObject.Find(name).GetComponentInChildren<T>();
 	}
+}
+
+/// <summary>The game board, as the start builds it.</summary>
+static class Board
+{
+	public static void Start(string gameMode = null)
+	{
+		Play.Start();
+		if (gameMode != null) PlayerPrefs.SetString("GameMode", gameMode);
+		Play.Run("load GameScene", "wait 0.2");
+	}
+
+	public static HexObject Ball(int i) { return Play.Find<HexObject>("Ball" + i); }
+
+	/// <summary>Sets the colour of the given balls, or of every ball when none is given.</summary>
+	public static void Rig(int type, params int[] balls)
+	{
+		if (balls.Length == 0) balls = Enumerable.Range(0, 49).ToArray();
+		foreach (int i in balls) Ball(i).type = type;
+	}
+
+	public static void Drag(params int[] balls) { Play.Run("drag " + string.Join(" ", balls.Select(i => "Ball" + i))); }
+
+	public static int Score { get { return UnityEngine.Object.FindObjectOfType<BallGenerator>().score; } }
+
+	public static bool Hit(int i) { return Ball(i).GetComponent<UILabel>().enabled; }
 }
