@@ -32,7 +32,7 @@ public static class Commands
 		{
 			case "load": Application.LoadLevel(rest); Host.Frame(); break;
 			case "wait": Host.RunSeconds(float.Parse(rest, Invariant)); break;
-			case "click": Send(Find(rest), "OnClick"); Host.Frame(); break;
+			case "click": Send(Target(rest), "OnClick"); Host.Frame(); break;
 			case "drag": Drag(words.Skip(1).ToArray()); break;
 			case "key": Input.HostKeyDown((KeyCode)Enum.Parse(typeof(KeyCode), rest)); Host.Frame(); break;
 			case "shake":
@@ -58,8 +58,8 @@ public static class Commands
 		if (g != null) g.SendMessage(message, arg);
 	}
 
-	// The object that holds the ball script: the named object or its child.
-	static GameObject BallScript(string name)
+	// The named object, or for a ball, the object that holds the ball script: the named object or its child.
+	static GameObject Target(string name)
 	{
 		GameObject g = Find(name);
 		if (g == null) return null;
@@ -73,7 +73,7 @@ public static class Commands
 		Host.Frame();
 		foreach (string name in names)
 		{
-			GameObject ball = BallScript(name);
+			GameObject ball = Target(name);
 			Send(ball, "OnDragOver", ball);
 			Host.Frame();
 		}

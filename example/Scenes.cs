@@ -11,6 +11,8 @@ public static class Scenes
 		Host.RegisterScene("SelectLevelScene", () => Make("Menu").AddComponent<BackToMenu>());
 		Host.RegisterPrefab("Ball", Ball);
 		Host.RegisterPrefab("PauseMenu", PauseMenu);
+		Host.RegisterScene("TutorialScene", TutorialScene);
+		Host.RegisterPrefab("TutorialBall", TutorialBall);
 	}
 
 	static GameObject Make(string name, GameObject parent = null, float x = 0, float y = 0)
@@ -152,5 +154,76 @@ public static class Scenes
 		GameObject soundVolume = Make("SoundVolume", menu);
 		soundVolume.AddComponent<SetSoundVolume>().me = soundVolume.AddComponent<UIScrollBar>();
 		return menu;
+	}
+
+	// Tutorial cells: rows RowStep apart, columns half a border step apart, so that neighbours are RowStep apart.
+	const float RowStep = 0.15f;
+
+	static void TutorialScene()
+	{
+		GameObject generatorObject = Make("Generator");
+		TutorialGenerator generator = generatorObject.AddComponent<TutorialGenerator>();
+		TutorialLocator locator = generatorObject.AddComponent<TutorialLocator>();
+		TutorialDestructor destructor = generatorObject.AddComponent<TutorialDestructor>();
+		locator.verticalBorders = new Transform[8];
+		for (int i = 0; i < 8; i++)
+			locator.verticalBorders[i] = Make("Row" + i, generatorObject, 0, (i - 3.5f) * RowStep).transform;
+		locator.horizontalBorders = new Transform[5];
+		for (int i = 0; i < 5; i++)
+			locator.horizontalBorders[i] = Make("Column" + i, generatorObject, (i - 2) * RowStep * Mathf.Sqrt(3), 0).transform;
+		generator.locator = locator;
+		GameObject sample = TutorialBall();
+		sample.name = "Sample";
+		generator.sample = sample;
+
+		GameObject tips = Make("TutorialTips");
+		TutorialScenario scenario = tips.AddComponent<TutorialScenario>();
+		scenario.mainLabel = Label(Make("Tip", tips));
+		scenario.skip = Label(Make("Skip", tips));
+		destructor.controller = generator;
+		destructor.scenario = scenario;
+
+		GameObject bang = Make("BangButton", null, 0.5f, -1);
+		Toggle(bang, "bang_lit", "bang");
+		bang.AddComponent<TutorialBangScript>().scenario = scenario;
+		GameObject shake = Make("Shake", null, -0.5f, -1);
+		Sprite(shake, "shake");
+		shake.AddComponent<TutorialForce>().scenario = scenario;
+
+		GameObject markerObject = Make("Marker");
+		Sprite(markerObject, "center");
+		TutorialMarker marker = markerObject.AddComponent<TutorialMarker>();
+		marker.coorderX = Make("CoordX", null, -0.6f, 0);
+		marker.coorderX2 = Make("CoordX2", null, 0.6f, 0);
+		marker.coorderY = Make("CoordY", null, 0, -0.6f);
+		marker.coorderY2 = Make("CoordY2", null, 0, 0.6f);
+		marker.trigger = Sprite(Make("Arrow"), "arrow");
+		marker.trigger.enabled = false;
+		marker.button = bang.transform;
+		marker.generator = generator;
+		scenario.marker = marker;
+
+		GameObject pointerObject = Make("Pointer", null, 1, 0);
+		Sprite(pointerObject, "pointer");
+		TutorialPointer pointer = pointerObject.AddComponent<TutorialPointer>();
+		pointer.generator = generator;
+		pointer.scenario = scenario;
+		pointer.marker = marker;
+		scenario.pointer = pointer;
+	}
+
+	static GameObject TutorialBall()
+	{
+		GameObject root = Make("TutorialBall");
+		Sprite(root, "ball2", (int)GlobalVariables.size * 2, (int)GlobalVariables.size * 2);
+		root.AddComponent<CircleCollider2D>().radius = GlobalVariables.size - 2;
+		root.AddComponent<Rigidbody2D>().gravityScale = 2;
+		root.AddComponent<OnBang>();
+		float scale = RowStep / 2 / (GlobalVariables.size - 2);
+		root.transform.localScale = new Vector3(scale, scale, 1);
+		GameObject sprite = Make("Sprite", root);
+		sprite.AddComponent<TutorialHexObject>();
+		Sprite(sprite, "ex1", 200, 200).enabled = false;
+		return root;
 	}
 }
