@@ -25,6 +25,8 @@ static class Play
 			File.Copy(file, Path.Combine(Application.streamingAssetsPath, Path.GetFileName(file)));
 		if (settings != null) settings(Application.streamingAssetsPath);
 		MProjectInfo._loaded = MBuildParams._loaded = false;
+		Screen.width = 720;
+		Screen.height = 1280;
 		GlobalVariables.bangCount = 3;
 		GlobalVariables.bangClicked = false;
 		Words.SetLocalization("EN");
