@@ -74,8 +74,7 @@ public static class Scenes
 		player.coin = Clip("coin");
 		Make("Language").AddComponent<WordsSelectLanguage>();
 		Make("Loader").AddComponent<Test>();
-		Sprite(Make("Exit"), "exit");
-		GameObject.Find("Exit").AddComponent<ButtonExit>();
+		Sprite(Make("Exit"), "exit").gameObject.AddComponent<ButtonExit>();
 		Make("ExitWithPopup").AddComponent<ExitWithPopup>();
 		Make("PerSize").AddComponent<PerSize>();
 	}

@@ -45,7 +45,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>() where T : Object
 		{
-			return GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+			return Host.Components<Component>().OfType<T>().FirstOrDefault();
 		}
 	}
 
