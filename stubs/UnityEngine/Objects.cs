@@ -11,11 +11,12 @@ namespace UnityEngine
 	{
 		internal bool destroyed;
 		string objectName;
+		internal virtual bool dead { get { return destroyed; } }
 		public virtual string name { get { return objectName; } set { objectName = value; } }
 
 		public static bool operator ==(Object a, Object b)
 		{
-			bool aNull = ReferenceEquals(a, null) || a.destroyed, bNull = ReferenceEquals(b, null) || b.destroyed;
+			bool aNull = ReferenceEquals(a, null) || a.dead, bNull = ReferenceEquals(b, null) || b.dead;
 			if (aNull || bNull) return aNull && bNull;
 			return ReferenceEquals(a, b);
 		}
@@ -118,6 +119,7 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject { get; internal set; }
+		internal override bool dead { get { return destroyed || gameObject.destroyed; } }
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
