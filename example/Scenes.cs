@@ -123,15 +123,22 @@ public static class Scenes
 		diffusion.AddComponent<SharingIOS>();
 	}
 
-	// A ball's root is scaled so that its circle just meets its neighbours, 0.25 world units apart.
-	static GameObject Ball()
+	// A ball's root, scaled so that its circle just meets its neighbours, spacing world units apart.
+	static GameObject BallRoot(string name, string spriteName, float spacing)
 	{
-		GameObject root = Make("Ball");
-		Sprite(root, "ball0", (int)GlobalVariables.size * 2, (int)GlobalVariables.size * 2);
+		GameObject root = Make(name);
+		Sprite(root, spriteName, (int)GlobalVariables.size * 2, (int)GlobalVariables.size * 2);
 		root.AddComponent<CircleCollider2D>().radius = GlobalVariables.size - 2;
 		root.AddComponent<Rigidbody2D>().gravityScale = 2;
-		float scale = 0.125f / (GlobalVariables.size - 2);
+		float scale = spacing / 2 / (GlobalVariables.size - 2);
 		root.transform.localScale = new Vector3(scale, scale, 1);
+		return root;
+	}
+
+	// Neighbouring balls on the board are 0.25 world units apart (BallGenerator.step).
+	static GameObject Ball()
+	{
+		GameObject root = BallRoot("Ball", "ball0", 0.25f);
 		GameObject sprite = Make("Sprite", root);
 		sprite.AddComponent<HexObject>();
 		sprite.AddComponent<DestroyDaddy>();
@@ -213,13 +220,8 @@ public static class Scenes
 
 	static GameObject TutorialBall()
 	{
-		GameObject root = Make("TutorialBall");
-		Sprite(root, "ball2", (int)GlobalVariables.size * 2, (int)GlobalVariables.size * 2);
-		root.AddComponent<CircleCollider2D>().radius = GlobalVariables.size - 2;
-		root.AddComponent<Rigidbody2D>().gravityScale = 2;
+		GameObject root = BallRoot("TutorialBall", "ball2", RowStep);
 		root.AddComponent<OnBang>();
-		float scale = RowStep / 2 / (GlobalVariables.size - 2);
-		root.transform.localScale = new Vector3(scale, scale, 1);
 		GameObject sprite = Make("Sprite", root);
 		sprite.AddComponent<TutorialHexObject>();
 		Sprite(sprite, "ex1", 200, 200).enabled = false;
