@@ -88,7 +88,6 @@ namespace UnityEngine
 		}
 
 		public T GetComponent<T>() where T : class { return components.Where(c => !c.destroyed).OfType<T>().FirstOrDefault(); }
-		public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
 
 		public T GetComponentInChildren<T>() where T : class
 		{
