@@ -117,7 +117,6 @@ public class HexObject : MonoBehaviour
         {
             // A direction 0..5 is picked for the flying ball and later fed to RandomForce.
             sideToMove = UnityEngine.Random.Range(0, 6);
-            GlobalVariables.player.PlayBonus(inType - 10);
             spr.spriteName = "ball_" + (sideToMove).ToString();
         }
         // Indexes bonuses from 0, so inType must be at least 10 or this throws.
@@ -181,7 +180,6 @@ public class HexObject : MonoBehaviour
         Blink(false);
         transform.parent.rigidbody2D.gravityScale = 0;
         transform.parent.rigidbody2D.velocity = new Vector2(0, 0);
-        StartCoroutine(AnimateEffect());
     }
 
     public void ReSurrect()
