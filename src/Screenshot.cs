@@ -56,12 +56,15 @@ public class Screenshot : MonoBehaviour {
         }
         catch{
         Debug.Log("saveddddddddddd NE");
+        share = false;
         }
-        // Sharing starts right after the save call, without waiting for the save to finish.
+        // Sharing starts right after a save call that did not throw, without waiting for the save
+        // to finish.
         if (share)
         {
             Sharing.share();
         }
+        Destroy(screenShot);
 		
     }
 
