@@ -6,13 +6,13 @@ public class PauseButton : MonoBehaviour {
 	}
 
 	void OnClick(){
-		// Unity appends (Clone) to instantiated names; if either menu is open, this click closes
-		// the pause menu.
+		// Unity appends (Clone) to instantiated names; an open pause menu is closed by this click,
+		// and while the exit menu is open the click does nothing.
 		if (GameObject.Find ("PauseMenu(Clone)") == null && GameObject.Find ("ExitMenuBack(Clone)") == null) {//if no menu exists
 			Instantiate (Resources.Load ("PauseMenu"), transform.position, transform.rotation);
 			Time.timeScale = 0.0f;
 			GlobalVariables.player.PlayClick (3);
-		} else {
+		} else if (GameObject.Find ("PauseMenu(Clone)") != null) {
 			Destroy(GameObject.Find ("PauseMenu(Clone)"));
 			Time.timeScale = 1.0f;
 			GlobalVariables.player.PlayClick (1);
