@@ -13,6 +13,7 @@ public class TutorialMarker : MonoBehaviour {
 	public UISprite trigger;
 	UISprite spr;
 	public bool shrink = false;
+	int pulse;
 	// Use this for initialization
 	void Start () {
 		spr = GetComponent<UISprite>();
@@ -50,7 +51,8 @@ public class TutorialMarker : MonoBehaviour {
 	}
 	IEnumerator Shrink() {
 		shrink = true;
-		while(shrink) {
+		int mine = ++pulse;
+		while(shrink && mine == pulse) {
 		yield return new WaitForSeconds(0.5f);
 		// The arrow pulses by flipping the parity of the width every 0.5 s: even widths grow by
 		// 11, odd widths shrink by 11.
@@ -60,8 +62,8 @@ public class TutorialMarker : MonoBehaviour {
 		yield return new WaitForFixedUpdate();
 	}
 	public void BlackScreen(){
-		// BlackScreen ends any running Shrink loop. Calling Shrink after it therefore keeps
-		// exactly one pulse running.
+		// BlackScreen ends any running Shrink loop, and each Shrink ends the older ones, so exactly
+		// one pulse keeps running.
 		shrink = false;
 		follow = false;
 		Start();
