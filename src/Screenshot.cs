@@ -80,11 +80,12 @@ public class Screenshot : MonoBehaviour {
         hey = Application.persistentDataPath + "/temp_screen.png";
         }catch{
         Debug.Log("saveTMPFile ERROR2");
+        hey = null;
         }
 
         Debug.Log("saveTMPFile 3");
 
-        // Returns the previous path, or null, if encoding or writing fails.
+        // Returns null if encoding or writing fails.
         return hey;
     }
 
