@@ -408,7 +408,7 @@ public class HexObject : MonoBehaviour
         // which keeps links to neighbours.
         return ((chopper.distance) < 0.4f) && (chopper.distance > 0.1f);
     }
-    void OnDragOver(GameObject dfd)
+    void OnDragOver(GameObject draggedObject)
     {
         // selectedColor 0 means no chain yet, so the first ball touched sets the colour.
         if (chopper.selectedColor == 0)
@@ -474,7 +474,7 @@ public class HexObject : MonoBehaviour
            
         }
     }
-    void OnDragOut(GameObject dfd)
+    void OnDragOut(GameObject draggedObject)
     {
         justSelected = !justSelected;
     }

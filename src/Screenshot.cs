@@ -5,7 +5,7 @@ using System.IO;
 public class Screenshot : MonoBehaviour {
 
     public GameObject SavingP;
-    string hey;
+    string tmpFilePath;
     public void takeScreenshot()
     {
         takeScreenshot(false);
@@ -30,12 +30,12 @@ public class Screenshot : MonoBehaviour {
         UIRoot mRoot = NGUITools.FindInParents<UIRoot>(gameObject);
         // UI units per screen pixel vertically; the horizontal ratio assumes a 1280-unit-wide
         // layout.
-        float ratio = (float)mRoot.activeHeight / (float)Screen.height;
-        float ratio1 = (float)1280f / (float)(Screen.width );
-        int top = Mathf.CeilToInt(topSprite.height / ratio);
-        int bottom = Mathf.CeilToInt(bottomSprite.height / ratio);
-        int left = Mathf.CeilToInt(leftSprite.width / ratio1);
-        int right = Mathf.CeilToInt(rightSprite.width / ratio1);
+        float heightRatio = (float)mRoot.activeHeight / Screen.height;
+        float widthRatio = 1280f / Screen.width;
+        int top = Mathf.CeilToInt(topSprite.height / heightRatio);
+        int bottom = Mathf.CeilToInt(bottomSprite.height / heightRatio);
+        int left = Mathf.CeilToInt(leftSprite.width / widthRatio);
+        int right = Mathf.CeilToInt(rightSprite.width / widthRatio);
 
         // The capture region excludes the four border sprites, converted from UI units to pixels.
         int height = Screen.height - top - bottom;
@@ -77,16 +77,16 @@ public class Screenshot : MonoBehaviour {
         try{
         byte[] bytes = screenShot.EncodeToPNG();
         File.WriteAllBytes(Application.persistentDataPath + "/temp_screen.png", bytes);
-        hey = Application.persistentDataPath + "/temp_screen.png";
+        tmpFilePath = Application.persistentDataPath + "/temp_screen.png";
         }catch{
         Debug.Log("saveTMPFile ERROR2");
-        hey = null;
+        tmpFilePath = null;
         }
 
         Debug.Log("saveTMPFile 3");
 
         // Returns null if encoding or writing fails.
-        return hey;
+        return tmpFilePath;
     }
 
     void saveScreenshot(Texture2D screenShot)

@@ -24,11 +24,11 @@ using System.Collections.Generic;
 			yield return new WaitForEndOfFrame();
 			// New balls spawn far off-screen, and Posit moves them into place a frame later.
 			Vector3 pos = new Vector3(10,10000,0);
-			GameObject urf = Instantiate(Resources.Load("TutorialBall"),pos, transform.rotation) as GameObject;
-			urf.name = "HexObject"+i;
-			urf.transform.localScale = sample.transform.localScale;
-			balls.Add(urf.GetComponentInChildren<TutorialHexObject>());
-			urf.GetComponentInChildren<TutorialHexObject>().Init(i);
+			GameObject ball = Instantiate(Resources.Load("TutorialBall"),pos, transform.rotation) as GameObject;
+			ball.name = "HexObject"+i;
+			ball.transform.localScale = sample.transform.localScale;
+			balls.Add(ball.GetComponentInChildren<TutorialHexObject>());
+			ball.GetComponentInChildren<TutorialHexObject>().Init(i);
 			}
 		}
 		

@@ -138,7 +138,7 @@ using System.Collections;
 			// means it is a neighbour.
 			return chopper.distance<0.2f && chopper.distance>0.1f;
 		}
-		 void OnDragOver(GameObject dfd)
+		 void OnDragOver(GameObject draggedObject)
 		{
 			if(transform.parent.GetComponent<OnBang>().inTrigger) {
 			// The first ball of a drag sets the chain colour. This is only allowed before stage 3.

@@ -35,9 +35,9 @@ public class TutorialMarker : MonoBehaviour {
 	
 	public void MarkerButton () {
 		Hide();
-		StartCoroutine(MBIEmun());
+		StartCoroutine(MarkerButtonIEnum());
 	}
-	IEnumerator MBIEmun () {
+	IEnumerator MarkerButtonIEnum () {
 		yield return new WaitForSeconds(0.7f);
 		BlackScreen();
 		trigger.spriteName = "arrow";
