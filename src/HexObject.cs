@@ -301,10 +301,7 @@ public class HexObject : MonoBehaviour
                 yield return new WaitForFixedUpdate();
                 yield return new WaitForFixedUpdate();
             }
-            for (int i = 1; i < 2; i++)
-            {
-                mySPR.spriteName = "blackhole_6";
-            }
+            mySPR.spriteName = "blackhole_6";
             yield return new WaitForSeconds(0.3f);
             StartCoroutine(ReturnBack());
             mySPR.width = 200;

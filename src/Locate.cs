@@ -7,8 +7,7 @@ public class Locate : MonoBehaviour {
 		// The object named "Camera" is looked up on every call.
 		GameObject camera = GameObject.Find("Camera");
 	Camera cam = camera.GetComponent<Camera>();
-	Vector3 pose = cam.WorldToScreenPoint(inCoords);
-		return pose;
+		return cam.WorldToScreenPoint(inCoords);
 	}
 	/// <summary>
 	/// This moves this object to the world point under the given screen point. It always returns
@@ -18,14 +17,12 @@ public class Locate : MonoBehaviour {
 	{
 		GameObject camera = GameObject.Find("Camera");
 			Camera cam = camera.GetComponent<Camera>();
-			Vector3 pose = cam.ScreenToWorldPoint(inCoords);
-			transform.position = pose;
+			transform.position = cam.ScreenToWorldPoint(inCoords);
 		return true;
 	}
 	public Vector3 getInWorldCoords(Vector3 inCoords){
 		GameObject camera = GameObject.Find("Camera");
 			Camera cam = camera.GetComponent<Camera>();
-			Vector3 pose = cam.ScreenToWorldPoint(inCoords);
-			return pose;
+			return cam.ScreenToWorldPoint(inCoords);
 	}
 }

@@ -9,7 +9,7 @@ public class SharingIOS : MonoBehaviour
 
     void Start()
     {
-        diffusion = GameObject.Find("_Diffusion").GetComponent<Diffusion>() as Diffusion;
+        diffusion = GameObject.Find("_Diffusion").GetComponent<Diffusion>();
     }
 
     public static void Share(string message, string url, string file)
